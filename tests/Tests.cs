@@ -10,7 +10,14 @@ public class Tests
     static void Check(string name, bool ok)
     {
         Console.Error.WriteLine((ok ? "pass " : "FAIL ") + name);
-        if (ok) passed++; else failed++;
+        if (ok)
+        {
+            passed++;
+        }
+        else
+        {
+            failed++;
+        }
     }
 
     static string RunLog()
