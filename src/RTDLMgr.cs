@@ -22,6 +22,7 @@ namespace BrilaLix.hyperDroid.Common
             Logger.Debug("In CheckInstallStatus");
             RegistryKey keyLocalMachine = Registry.LocalMachine.OpenSubKey(@"Software\BrilaLix");
             string status = (string)keyLocalMachine.GetValue("RTDLMgrState", "null");
+            keyLocalMachine.Close();
             Logger.Debug("In State " + status);
             // The "null" default stands for a missing RTDLMgrState value, so a machine where the
             // manager never wrote a state is treated as ready.
