@@ -1,13 +1,9 @@
-#region
-
 using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using BrilaLix.hyperDroid.Common.Interop;
-
-#endregion
 
 namespace BrilaLix.hyperDroid.Common
 {
