@@ -36,7 +36,7 @@ namespace BrilaLix.hyperDroid.Common
             
             // The mutex is only probed to detect a running manager; it is closed before launching
             // so the new process can take the lock itself.
-            Mutex instance = null;
+            Mutex instance;
             if(Utils.IsAlreadyRunning(Strings.RTDLMgrLockName, out instance))
             {   
                 Logger.Print("Bringing RTDLMgr to front");
